@@ -31,9 +31,9 @@ namespace screensaver
         {
             InitializeComponent();
             this.Topmost = true;
-            this.MouseMove += new MouseEventHandler(PhotoStack_MouseMove);
-            this.MouseDown += new MouseButtonEventHandler(PhotoStack_MouseDown);
-            this.KeyDown += new KeyEventHandler(PhotoStack_KeyDown);
+            this.MouseMove += new MouseEventHandler(Window1_MouseMove);
+            this.MouseDown += new MouseButtonEventHandler(Window1_MouseDown);
+            this.KeyDown += new KeyEventHandler(Window1_KeyDown);
 
             checkNumber = Properties.Settings.Default.screensavertype;
             intSpeed = Properties.Settings.Default.speed;
@@ -152,13 +152,13 @@ namespace screensaver
 
         }
 
-        private void PhotoStack_KeyDown(object sender, KeyEventArgs e)
+        private void Window1_KeyDown(object sender, KeyEventArgs e)
         {
 
             Application.Current.Shutdown();
         }
 
-        private void PhotoStack_MouseDown(object sender, MouseButtonEventArgs e)
+        private void Window1_MouseDown(object sender, MouseButtonEventArgs e)
         {
             Application.Current.Shutdown();
         }
@@ -166,7 +166,7 @@ namespace screensaver
         /// <summary>
         /// Exits only when the pointer moves more than 10 units from where it was first seen.
         /// </summary>
-        private void PhotoStack_MouseMove(object sender, MouseEventArgs e)
+        private void Window1_MouseMove(object sender, MouseEventArgs e)
         {
             Point currentPos = e.MouseDevice.GetPosition(this);
 
